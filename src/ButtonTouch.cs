@@ -11,6 +11,7 @@ public class ButtonTouch : MonoBehaviour // Define a public class called "Button
     {
         // Each call flips visibility, so two calls leave the image as it started.
         touch.enabled = !touch.enabled; // Toggle the enabled state of the "touch" Image component
+        StartCoroutine(waitTime(1)); // Start the coroutine that steps the button's size once a second
     }
 
     void Update() // Define a method called "Update" that will be called every frame

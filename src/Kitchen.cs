@@ -320,12 +320,8 @@ public class Kitchen : MonoBehaviour {
 	public void armarios(){
 		armario = !armario;
 	}
-	/// <summary>
-	/// Unlike the other handlers, this one only sets the flag. Once the oven shows its second look,
-	/// nothing here returns it to the first.
-	/// </summary>
 	public void hornomueble(){
-		hornillo = true;
+		hornillo = !hornillo;
 	}
 
 }

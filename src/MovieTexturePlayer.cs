@@ -30,5 +30,6 @@ public class MovieTexturePlayer : MonoBehaviour { // Define the MovieTexturePlay
     }
 
     public void Play() {
+        audioSource.Play(); // Play the audio through the AudioSource
     }
 }
