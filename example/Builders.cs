@@ -128,7 +128,7 @@ public static class Builders
     static void FlappyScene()
     {
         Bird bird = Body("bird", 200, 360, 40, 40, typeof(Image), typeof(Rigidbody2D), typeof(Bird)).GetComponent<Bird>();
-        bird.GetComponent<Rigidbody2D>().gravityScale = 10;
+        bird.GetComponent<Rigidbody2D>().gravityScale = 5;
         bird.fondo = At(Make("fondo", null, typeof(Image)), 640, 360);
         bird.ground = Body("ground", 640, 40, 100000, 40, typeof(Image));
         Body("obstacle", 200, 600, 60, 100, typeof(Image), typeof(Rigidbody2D), typeof(Obstacle)).GetComponent<Rigidbody2D>().gravityScale = 0;

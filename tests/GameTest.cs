@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -46,6 +47,12 @@ public abstract class GameTest : IDisposable
     protected static GameObject Find(string name) => Commands.Find(name);
 
     protected static T Get<T>() where T : Component => (T)Commands.FindComponent(typeof(T).Name);
+
+    protected static Image Image(string name) => Find(name).GetComponent<Image>();
+
+    protected static string Text(string name) => Find(name).GetComponent<Text>().text;
+
+    protected static bool Animating(string name) => Find(name).GetComponent<Animator>().enabled;
 
     /// <summary>Quits and launches again: PlayerPrefs written and read back, statics as at launch.</summary>
     protected void Relaunch()

@@ -18,4 +18,24 @@ public class StartTests : GameTest
         Play("tap SceneManager.start", "wait 0.02");
         Assert.Equal("Hall", Application.loadedLevelName);
     }
+
+    [Fact]
+    public void Job2_IntroSoundPlaysAfterTheFirstFrame()
+    {
+        Load("Inicio");
+        Play("wait 0.02");
+        Assert.True(Find("intro").GetComponent<AudioSource>().isPlaying);
+    }
+
+    [Fact]
+    public void Job3_TypedNameIsStoredAndShownInTheRooms()
+    {
+        Load("Name");
+        Play("type txt Misi", "wait 0.02");
+        Assert.Equal("Misi", PlayerPrefs.GetString("Name"));
+
+        Play("tap SceneManager.openHall", "wait 1.02");
+        Assert.Equal("Hall", Application.loadedLevelName);
+        Assert.Equal("Misi", Text("nombre"));
+    }
 }

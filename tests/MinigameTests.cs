@@ -1,0 +1,103 @@
+using UnityEngine;
+using Xunit;
+
+public class MinigameTests : GameTest
+{
+    [Fact]
+    public void Job23_MenuLoadsEachMinigameAndGoesBack()
+    {
+        foreach (var (handler, scene) in new[] { ("Arkanoid", "Level1"), ("FlappyCat", "Flappy"), ("Runner", "Run"), ("atras", "Hall") })
+        {
+            Load("MenuJuegos");
+            Play("tap Menu." + handler, "wait 0.02");
+            Assert.Equal(scene, Application.loadedLevelName);
+        }
+    }
+
+    [Fact]
+    public void Job24_PaddleFollowsThePointer_BallLeavesItByHitFactor_BlockScores_BotEndsTheRound()
+    {
+        Load("Level1");
+        Play("pointer 630 0", "wait 0.02");
+        Assert.Equal(630f, Find("Player").transform.position.x);
+        Assert.Equal(200f, Find("ball").GetComponent<Rigidbody2D>().velocity.y, 10f);
+
+        Play("wait 0.3");
+        Vector2 velocity = Find("ball").GetComponent<Rigidbody2D>().velocity;
+        Assert.Equal(200f * new Vector2(10f / 120, 1).normalized.x, velocity.x, 0.01f);
+
+        Play("wait 0.7");
+        Assert.Null(Find("block2"));
+        Assert.Equal("1", Text("puntuacion"));
+        Assert.Equal(Money.timePassed + 1, PlayerPrefs.GetFloat("SavedMoney"));
+
+        Play("pointer 0 0", "wait 6");
+        Assert.Equal("GameOver", Application.loadedLevelName);
+        Assert.Equal("1", Text("textPuntuacion"));
+        Play("tap GameOver.volverajuar", "wait 0.02");
+        Assert.Equal("Level1", Application.loadedLevelName);
+        Load("GameOver");
+        Play("tap GameOver.atras", "wait 0.02");
+        Assert.Equal("MenuJuegos", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void Job25_BackgroundsScroll_ScoreRisesEvery3s_ObstacleTurns_HoldingLifts_ACollisionEndsTheRound()
+    {
+        Load("Flappy");
+        Play("wait 2");
+        Assert.Equal(640f - 7 * 100, Find("fondo").transform.position.x);
+        Assert.Equal(640f - 7 * 100, Find("ground").transform.position.x);
+        Assert.Equal(-120f, Find("nubes").transform.position.x, 2f);
+        Assert.Equal(-20f, Find("obstacle").GetComponent<Rigidbody2D>().velocity.y);
+        Play("wait 0.1");
+        Assert.Equal(20f, Find("obstacle").GetComponent<Rigidbody2D>().velocity.y);
+
+        Play("wait 1");
+        Assert.Equal("5", Text("textPuntuacion"));
+        float height = Find("bird").transform.position.y;
+        Play("press", "wait 0.5");
+        Assert.True(Find("bird").transform.position.y > height);
+
+        Play("wait 2");
+        Assert.Equal("GameOverFlappy", Application.loadedLevelName);
+        Assert.Equal("5", Text("textPuntuacion"));
+        Play("release", "tap GameOverFlappy.volverajugar", "wait 0.02");
+        Assert.Equal("Flappy", Application.loadedLevelName);
+        Load("GameOverFlappy");
+        Play("tap GameOverFlappy.atras", "wait 0.02");
+        Assert.Equal("MenuJuegos", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void Job26_HoldingJumpsThroughTheCoins_TheCameraFollows_Bot2EndsTheRunWithTheCoins()
+    {
+        Load("Run");
+        Play("press", "wait 0.3");
+        Assert.Equal("saltando", Image("gaticornio").sprite.name);
+        Assert.Equal("3", Text("puntuacion"));
+        Assert.Equal(Money.timePassed + 3, PlayerPrefs.GetFloat("SavedMoney"));
+        Assert.Equal(Find("gaticornio").transform.position.x, Find("Main Camera").transform.position.x);
+        Assert.Equal(-105f, Find("fondo").transform.position.x);
+
+        Play("release", "wait 0.02");
+        Assert.Equal("normal", Image("gaticornio").sprite.name);
+        Play("wait 6");
+        Assert.Equal("GameOverRun", Application.loadedLevelName);
+        Assert.Equal("3", Text("textPuntuacion"));
+        Play("tap GameOverRun.volverajugar", "wait 0.02");
+        Assert.Equal("Run", Application.loadedLevelName);
+        Load("GameOverRun");
+        Play("tap GameOverRun.atras", "wait 0.02");
+        Assert.Equal("MenuJuegos", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void Job27_MovePlayerFollowsThePointersHeight()
+    {
+        Load("Flappy");
+        Play("pointer 900 450", "wait 0.02");
+        Assert.Equal(450f, Find("player").transform.position.y);
+        Assert.Equal(0f, Find("player").transform.position.x);
+    }
+}
