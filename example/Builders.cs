@@ -140,7 +140,7 @@ public static class Builders
     /// <summary>Holding jumps the cat up through the coins; letting go, it falls to Bot2.</summary>
     static void RunnerScene()
     {
-        GameObject cat = Body("gaticornio", 100, 300, 40, 40, typeof(Image), typeof(Rigidbody2D));
+        GameObject cat = Body("cat", 100, 300, 40, 40, typeof(Image), typeof(Rigidbody2D));
         cat.GetComponent<Rigidbody2D>().gravityScale = 10;
         Wire(Make("playerRunner", null).AddComponent<PlayerRunner>(), null).gaticornio = cat;
         Text score = Make("puntuacion", null, typeof(Text)).GetComponent<Text>();

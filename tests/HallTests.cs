@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -53,14 +54,15 @@ public class HallTests : GameTest
             Play("tap PhotoManager.makePhoto");
             Assert.False(Find("canvas").GetComponent<Canvas>().enabled);
             Assert.Null(Find("level"));
-            byte[] photo = File.ReadAllBytes(Path.Combine(folder, "Gaticornio", "photo 0.jpeg"));
+            string album = Directory.GetDirectories(folder).Single();
+            byte[] photo = File.ReadAllBytes(Path.Combine(album, "photo 0.jpeg"));
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, photo[..2]);
 
             Play("wait 1");
             Assert.True(Find("canvas").GetComponent<Canvas>().enabled);
             Assert.NotNull(Find("level"));
             Play("tap PhotoManager.makePhoto");
-            Assert.True(File.Exists(Path.Combine(folder, "Gaticornio", "photo 1.jpeg")));
+            Assert.True(File.Exists(Path.Combine(album, "photo 1.jpeg")));
         }
         finally
         {

@@ -34,11 +34,7 @@ public class MinigameTests : GameTest
         Play("pointer 0 0", "wait 6");
         Assert.Equal("GameOver", Application.loadedLevelName);
         Assert.Equal("1", Text("textPuntuacion"));
-        Play("tap GameOver.volverajuar", "wait 0.02");
-        Assert.Equal("Level1", Application.loadedLevelName);
-        Load("GameOver");
-        Play("tap GameOver.atras", "wait 0.02");
-        Assert.Equal("MenuJuegos", Application.loadedLevelName);
+        GameOverButtonsReplayOrGoBack("GameOver.volverajuar", "Level1");
     }
 
     [Fact]
@@ -62,11 +58,8 @@ public class MinigameTests : GameTest
         Play("wait 2");
         Assert.Equal("GameOverFlappy", Application.loadedLevelName);
         Assert.Equal("5", Text("textPuntuacion"));
-        Play("release", "tap GameOverFlappy.volverajugar", "wait 0.02");
-        Assert.Equal("Flappy", Application.loadedLevelName);
-        Load("GameOverFlappy");
-        Play("tap GameOverFlappy.atras", "wait 0.02");
-        Assert.Equal("MenuJuegos", Application.loadedLevelName);
+        Play("release");
+        GameOverButtonsReplayOrGoBack("GameOverFlappy.volverajugar", "Flappy");
     }
 
     [Fact]
@@ -74,21 +67,28 @@ public class MinigameTests : GameTest
     {
         Load("Run");
         Play("press", "wait 0.3");
-        Assert.Equal("saltando", Image("gaticornio").sprite.name);
+        Assert.Equal("saltando", Image("cat").sprite.name);
         Assert.Equal("3", Text("puntuacion"));
         Assert.Equal(Money.timePassed + 3, PlayerPrefs.GetFloat("SavedMoney"));
-        Assert.Equal(Find("gaticornio").transform.position.x, Find("Main Camera").transform.position.x);
+        Assert.Equal(Find("cat").transform.position.x, Find("Main Camera").transform.position.x);
         Assert.Equal(-105f, Find("fondo").transform.position.x);
 
         Play("release", "wait 0.02");
-        Assert.Equal("normal", Image("gaticornio").sprite.name);
+        Assert.Equal("normal", Image("cat").sprite.name);
         Play("wait 6");
         Assert.Equal("GameOverRun", Application.loadedLevelName);
         Assert.Equal("3", Text("textPuntuacion"));
-        Play("tap GameOverRun.volverajugar", "wait 0.02");
-        Assert.Equal("Run", Application.loadedLevelName);
-        Load("GameOverRun");
-        Play("tap GameOverRun.atras", "wait 0.02");
+        GameOverButtonsReplayOrGoBack("GameOverRun.volverajugar", "Run");
+    }
+
+    /// <summary>In the game-over scene just loaded: replay loads the round, atras the menu.</summary>
+    static void GameOverButtonsReplayOrGoBack(string replay, string round)
+    {
+        string gameOver = Application.loadedLevelName;
+        Play("tap " + replay, "wait 0.02");
+        Assert.Equal(round, Application.loadedLevelName);
+        Load(gameOver);
+        Play("tap " + gameOver + ".atras", "wait 0.02");
         Assert.Equal("MenuJuegos", Application.loadedLevelName);
     }
 
