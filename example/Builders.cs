@@ -108,6 +108,7 @@ public static class Builders
         Transform canvas = Make("canvas", null, typeof(Canvas)).transform;
         Add<CatsSleeping>("catsSleeping", canvas).animacion1.SetActive(false);
         Make("sueño", canvas).AddComponent<LevelSleep>().barra = Make("barraSueño", canvas, typeof(Image));
+        Coins(canvas);
     }
 
     /// <summary>The ball rises from under the paddle to the blocks and falls back to Bot.</summary>
@@ -142,7 +143,9 @@ public static class Builders
     {
         GameObject cat = Body("cat", 100, 300, 40, 40, typeof(Image), typeof(Rigidbody2D));
         cat.GetComponent<Rigidbody2D>().gravityScale = 10;
-        Wire(Make("playerRunner", null).AddComponent<PlayerRunner>(), null).gaticornio = cat;
+        PlayerRunner player = Make("playerRunner", null).AddComponent<PlayerRunner>();
+        player.gaticornio = cat;
+        Wire(player, null);
         Text score = Make("puntuacion", null, typeof(Text)).GetComponent<Text>();
         for (int i = 0; i < 3; i++)
         {
@@ -174,13 +177,7 @@ public static class Builders
         {
             Find(face).SetActive(false);
         }
-        GameObject money = Make("money", canvas, typeof(Text));
-        GameObject level = Make("level", canvas, typeof(TextMesh));
-        Money coins = money.AddComponent<Money>();
-        coins.text = money.GetComponent<Text>();
-        coins.textLevel = level.GetComponent<TextMesh>();
-        coins.barraCarga = Make("barraCarga", level.transform, typeof(Image));
-        Wire(coins, canvas);
+        Coins(canvas);
         Make("limpieza", canvas).AddComponent<LevelClean>().barra = Make("barraLimpieza", canvas, typeof(Image));
         Make("hambre", canvas).AddComponent<LevelHungry>().barra = Make("barraHambre", canvas, typeof(Image));
         Make("sueño", canvas).AddComponent<LevelSleep>().barra = Make("barraSueño", canvas, typeof(Image));
@@ -188,6 +185,18 @@ public static class Builders
         Manager(canvas);
         Volume(canvas);
         return canvas;
+    }
+
+    /// <summary>Coins and level, with the level's bar and its level-up sign.</summary>
+    static void Coins(Transform canvas)
+    {
+        GameObject money = Make("money", canvas, typeof(Text));
+        GameObject level = Make("level", canvas, typeof(TextMesh));
+        Money coins = money.AddComponent<Money>();
+        coins.text = money.GetComponent<Text>();
+        coins.textLevel = level.GetComponent<TextMesh>();
+        coins.barraCarga = Make("barraCarga", level.transform, typeof(Image));
+        Wire(coins, canvas);
     }
 
     /// <summary>SceneManager, with the animated parts its room openers switch on.</summary>

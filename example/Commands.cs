@@ -1,5 +1,7 @@
 // A user's input, one command a line, played on the loaded scene:
-//   tap Type.method [ObjectName]   calls that public handler, as a UI button's onClick does
+//   tap Type.method [ObjectName]   calls that public handler, as a UI button's onClick does; the
+//                                  object is its argument, or, for a handler with none, the object
+//                                  whose component is called
 //   pointer X Y | press | release  moves the pointer (screen pixels), holds or releases its button
 //   key Escape on|off              holds or lets go a key
 //   type ObjectName TEXT           sets that object's Text, as typing into a field does
@@ -104,7 +106,12 @@ public static class Commands
         Component component = names.Length == 2 ? FindComponent(names[0]) : null;
         MethodInfo method = component?.GetType().GetMethod(names[1], BindingFlags.Public | BindingFlags.Instance);
         object[] args = argument == null ? new object[0] : new object[] { Find(argument) ?? throw new FormatException("no object " + argument) };
-        if (method == null || method.GetParameters().Length != args.Length)
+        if (method != null && method.GetParameters().Length == 0 && args.Length == 1)
+        {
+            component = ((GameObject)args[0]).GetComponent(component.GetType());
+            args = new object[0];
+        }
+        if (method == null || component == null || method.GetParameters().Length != args.Length)
         {
             throw new FormatException("no handler " + handler + " in this scene");
         }

@@ -29,9 +29,7 @@ public class KitchenTests : GameTest
     {
         PlayerPrefs.SetFloat("SavedHungryLevel", 500);
         Load("Kitchen");
-        Play("wait 0.02");
-        Find("tarta").GetComponent<Comida>().boton();
-        Play("pointer 640 300", "wait 0.04");
+        Play("wait 0.02", "tap Comida.boton tarta", "pointer 640 300", "wait 0.04");
         Assert.Equal(500f, Money.timePassed, 0.1f);
         Assert.Equal(0f, Money.LevelAmount);
         Assert.Equal(500f, LevelHungry.timePassed, 0.1f);

@@ -15,7 +15,6 @@ public class SleepTests : GameTest
         Assert.Equal(700f, LevelSleep.timePassed, 1f);
         Play("wait 8");
         Assert.Equal(1000f, LevelSleep.timePassed);
-        Assert.Equal(25f, Money.LevelAmount);
         Assert.Equal(1f, Image("barraSueño").fillAmount, 0.001f);
 
         Play("tap CatsSleeping.changeAnimation", "wait 0.02");
@@ -29,5 +28,6 @@ public class SleepTests : GameTest
         Assert.Equal("Sleeping", Application.loadedLevelName);
         Play("tap CatsSleeping.changeAnimation", "wait 0.02");
         Assert.Equal("Bedroom", Application.loadedLevelName);
+        Assert.Equal(25f, Money.LevelAmount);
     }
 }
