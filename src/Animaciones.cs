@@ -127,7 +127,7 @@ public class Animaciones : MonoBehaviour // Define a public class named "Animaci
             }
         }
 
-        // This block runs last, so a hunger timer under 200 replaces the sleepy or happy mouth
+        // This block runs last, so a hunger timer under 200 replaces the sleepy or happy face
         // with the sad one.
         if (LevelHungry.timePassed < 200f && !Comida.gato && !Comida.botonComida) // Check if the variable "timePassed" in the LevelHungry script is less than 200, Comida.gato is false, and Comida.botonComida is false
         {
@@ -135,6 +135,7 @@ public class Animaciones : MonoBehaviour // Define a public class named "Animaci
             boca.SetActive(false); // Deactivate the "boca" GameObject
             ojos.SetActive(true); // Activate the "ojos" GameObject
             ojosFeliz.SetActive(false); // Deactivate the "ojosFeliz" GameObject
+            ojosSueño.SetActive(false); // Deactivate the "ojosSueño" GameObject
             bocaSueño.SetActive(false); // Deactivate the "bocaSueño" GameObject
 
             if (bocaMasticando.gameObject.activeSelf) // Check if the "bocaMasticando" GameObject is active

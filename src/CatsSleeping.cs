@@ -18,6 +18,7 @@ public class CatsSleeping : MonoBehaviour {
         despertar +=1;
         animacion1.SetActive(true);
         animacion2.SetActive(false);
+        StopAllCoroutines();
         StartCoroutine(tiempo());
 
         if (despertar == 3) {

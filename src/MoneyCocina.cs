@@ -41,8 +41,7 @@ public class MoneyCocina : MonoBehaviour
 	public Image zumodefrutas;
 
 	/// <summary>
-	/// No b object is reactivated here, and a later level's case leaves the earlier ones as they
-	/// are.
+	/// No b object is reactivated here.
 	/// </summary>
 	public GameObject huevosb;
 	public GameObject naranjab;
@@ -124,11 +123,11 @@ public class MoneyCocina : MonoBehaviour
 
 	void Update ()
 	{
-		// This runs every frame and matches only the exact current level, so each case re-applies
-		// its own recipes while that level lasts. Update follows Start in the first frame, so the
-		// current level's recipes turn white at once. A level above 40 matches no case and changes
-		// nothing.
-		switch(Money.actualLevel)	
+		// This runs every frame and applies the case of every level up to the current one, so the
+		// recipes of earlier levels stay unlocked. Update follows Start in the first frame, so they
+		// turn white at once. Levels above 40 match no case.
+		for (int level = 1; level <= Money.actualLevel; level++)
+		switch(level)	
 		{
 			case 1: //Debe aparecer bloqueada
 

@@ -5,10 +5,9 @@ public class Obstacle : MonoBehaviour {
 	public float switchTime=2;
 	// Use this for initialization
 	void Start () {
-		// The first Switch is scheduled with no delay. After that, the velocity flips every 2
-		// seconds.
+		// The velocity flips every switchTime seconds, the first time switchTime after the start.
 		GetComponent<Rigidbody2D>().velocity = Vector2.up * 20; //Impulso hacia arriba al empezar
-		InvokeRepeating("Switch", 0, 2); //Va alternando los impulsos arriba y abajo
+		InvokeRepeating("Switch", switchTime, switchTime); //Va alternando los impulsos arriba y abajo
 	}
 	void Switch()
 	{

@@ -23,6 +23,6 @@ public class PlayerRunner : MonoBehaviour {
 			gaticornio.GetComponent<Image>().sprite = normal;
 		}
 
-		gaticornio.transform.localRotation = new Quaternion(0,0,0,0);
+		gaticornio.transform.localRotation = Quaternion.identity;
 	}
 }

@@ -6,17 +6,17 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Moves between scenes by name. The room openers start the transition animators, wait one second
-/// in a coroutine and then load the room. Every tenth room change through this instance also
-/// requests an interstitial.
+/// in a coroutine and then load the room. Every tenth room change also requests an interstitial.
 /// </summary>
 public class SceneManager : MonoBehaviour
 {
     private int counter;
     /// <summary>
-    /// Counts room changes made through this instance. It resets to 0 on reaching 10, so an ad is
-    /// requested on the 10th, 20th, 30th change, and so on.
+    /// Counts room changes. It is static because each change loads a scene and destroys this
+    /// instance. It resets to 0 on reaching 10, so an ad is requested on the 10th, 20th, 30th
+    /// change, and so on.
     /// </summary>
-    private int adCounter;
+    private static int adCounter;
 
     //Animacion
     public GameObject gato;

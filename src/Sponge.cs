@@ -38,10 +38,10 @@ public class Sponge : MonoBehaviour
             CanvasScaler canvasScaler;
             canvasScaler = GetComponentInParent<CanvasScaler>();
 
-            // Converts screen pixels into canvas reference units and shifts 50 to the right. For
-            // example, a 960 px wide screen with a 1920 reference turns mouse x 480 into 1010.
-            sponge.transform.position = new Vector2(Input.mousePosition.x * canvasScaler.referenceResolution.x / Screen.width + 50,
-                    Input.mousePosition.y * canvasScaler.referenceResolution.y / Screen.height);
+            // Follows the pointer in screen pixels, shifted 50 canvas reference units to the right.
+            // For example, a 960 px wide screen with a 1920 reference turns mouse x 480 into 505.
+            sponge.transform.position = new Vector2(Input.mousePosition.x + 50 * Screen.width / canvasScaler.referenceResolution.x,
+                    Input.mousePosition.y);
             if (Input.GetMouseButtonUp(0))
             {
                 spongePressed = false;

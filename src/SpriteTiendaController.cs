@@ -40,16 +40,16 @@ public class SpriteTiendaController : MonoBehaviour
     void Update()
     {
 
-        // All eight keys are rewritten every frame from this instance's counters. Any value
-        // written meanwhile by another instance is overwritten while this one is active.
-        PlayerPrefs.SetInt("CurrentArmarioBanyo", countArmario);
-        PlayerPrefs.SetInt("CurrentEspejoBanyo", countEspejo);
-        PlayerPrefs.SetInt("CurrentVaterBanyo", countVater);
-        PlayerPrefs.SetInt("CurrentMesillaBanyo", countMesilla);
-        PlayerPrefs.SetInt("CurrentParedBanyo", countPared);
-        PlayerPrefs.SetInt("CurrentSueloBanyo", countSuelo);
-        PlayerPrefs.SetInt("CurrentVentanaBanyo", countVentana);
-        PlayerPrefs.SetInt("CurrentBanyeraBanyo", countBanyera);
+        // All eight counters are read back every frame, so a value saved meanwhile by another
+        // instance, or by SpriteTiendaControllerBanyo, is kept and decides this one's next toggle.
+        countArmario = PlayerPrefs.GetInt("CurrentArmarioBanyo");
+        countEspejo = PlayerPrefs.GetInt("CurrentEspejoBanyo");
+        countVater = PlayerPrefs.GetInt("CurrentVaterBanyo");
+        countMesilla = PlayerPrefs.GetInt("CurrentMesillaBanyo");
+        countPared = PlayerPrefs.GetInt("CurrentParedBanyo");
+        countSuelo = PlayerPrefs.GetInt("CurrentSueloBanyo");
+        countVentana = PlayerPrefs.GetInt("CurrentVentanaBanyo");
+        countBanyera = PlayerPrefs.GetInt("CurrentBanyeraBanyo");
     }
 
     /////////////
@@ -73,7 +73,7 @@ public class SpriteTiendaController : MonoBehaviour
             objetoActual.GetComponent<Image>().sprite = sprite1;
             countArmario = 0;
         }
-        // Saved immediately so the choice persists even if no Update runs afterwards.
+        // Saved immediately; Update only reads the keys.
         PlayerPrefs.SetInt("CurrentArmarioBanyo", countArmario);
     }
 

@@ -25,6 +25,10 @@ public class BathroomTests : GameTest
         Play("release", "wait 0.02");
         Assert.Null(Find("bubbles"));
         Assert.Equal(-136f, Find("sponge").transform.localPosition.x);
+
+        Play("screen 640 360 0", "tap Sponge.enableCleaning", "pointer 320 150", "wait 0.02");
+        Assert.Equal(345f, Find("sponge").transform.position.x);
+        Assert.Equal(150f, Find("sponge").transform.position.y);
         Play("tap Sponge.EnableDisableSponge");
         Assert.Null(Find("sponge"));
     }

@@ -38,7 +38,7 @@ public class FurnitureTests : GameTest
     public void Job17_ShopToggleSwapsTheSpritesAndSavesItsCounter(string room, string handler, string key)
     {
         Load(room);
-        Play("tap " + handler);
+        Play("tap " + handler, "wait 0.02");
         Assert.Equal("sprite1", Image("elemento").sprite.name);
         Assert.Equal("sprite2", Image("objetoActual").sprite.name);
         Assert.Equal(1, PlayerPrefs.GetInt(key));

@@ -85,9 +85,10 @@ public class KitchenTests : GameTest
         Image[] recipes = typeof(MoneyCocina).GetFields().Where(f => f.FieldType == typeof(Image)).Select(f => (Image)f.GetValue(cocina)).ToArray();
         Assert.Equal(32, recipes.Length);
         string[] white = recipes.Where(r => r.color.r == 255).Select(r => r.name).OrderBy(n => n).ToArray();
-        Assert.Equal(new[] { "manzanacaramelo", "platano", "zumodefrutas" }, white);
+        Assert.Equal(new[] { "manzanacaramelo", "naranja", "platano", "zumodefrutas" }, white);
         Assert.All(recipes.Where(r => r.color.r != 255), r => Assert.Equal(141, r.color.r));
         Assert.Null(Find("platanob"));
-        Assert.NotNull(Find("naranjab"));
+        Assert.Null(Find("naranjab"));
+        Assert.NotNull(Find("galletasb"));
     }
 }

@@ -45,9 +45,9 @@ public class MinigameTests : GameTest
         Assert.Equal(640f - 7 * 100, Find("fondo").transform.position.x);
         Assert.Equal(640f - 7 * 100, Find("ground").transform.position.x);
         Assert.Equal(-120f, Find("nubes").transform.position.x, 2f);
-        Assert.Equal(-20f, Find("obstacle").GetComponent<Rigidbody2D>().velocity.y);
-        Play("wait 0.1");
         Assert.Equal(20f, Find("obstacle").GetComponent<Rigidbody2D>().velocity.y);
+        Play("wait 0.1");
+        Assert.Equal(-20f, Find("obstacle").GetComponent<Rigidbody2D>().velocity.y);
 
         Play("wait 1");
         Assert.Equal("5", Text("textPuntuacion"));
@@ -72,6 +72,7 @@ public class MinigameTests : GameTest
         Assert.Equal(Money.timePassed + 3, PlayerPrefs.GetFloat("SavedMoney"));
         Assert.Equal(Find("cat").transform.position.x, Find("Main Camera").transform.position.x);
         Assert.Equal(-105f, Find("fondo").transform.position.x);
+        Assert.Equal(Quaternion.identity, Find("cat").transform.localRotation);
 
         Play("release", "wait 0.02");
         Assert.Equal("normal", Image("cat").sprite.name);

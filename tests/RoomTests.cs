@@ -56,7 +56,7 @@ public class RoomTests : GameTest
         Load("Hall");
         for (int i = 0; i < 9; i++)
         {
-            Play("tap SceneManager.openBedroom");
+            Play(i % 2 == 0 ? "tap SceneManager.openBedroom" : "tap SceneManager.openHall", "wait 1.02");
         }
         Assert.DoesNotContain("interstitial", log.ToString());
 

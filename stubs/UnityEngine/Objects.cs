@@ -161,6 +161,11 @@ namespace UnityEngine
             Engine.StartCoroutine(this, routine);
         }
 
+        public void StopAllCoroutines()
+        {
+            Engine.routines.RemoveAll(routine => routine.owner == this);
+        }
+
         /// <summary>Calls the named method after time seconds, then every repeatRate seconds.</summary>
         public void InvokeRepeating(string methodName, float time, float repeatRate)
         {
