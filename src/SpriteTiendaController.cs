@@ -40,16 +40,10 @@ public class SpriteTiendaController : MonoBehaviour
     void Update()
     {
 
-        // All eight counters are read back every frame, so a value saved meanwhile by another
-        // instance, or by SpriteTiendaControllerBanyo, is kept and decides this one's next toggle.
-        countArmario = PlayerPrefs.GetInt("CurrentArmarioBanyo");
-        countEspejo = PlayerPrefs.GetInt("CurrentEspejoBanyo");
-        countVater = PlayerPrefs.GetInt("CurrentVaterBanyo");
-        countMesilla = PlayerPrefs.GetInt("CurrentMesillaBanyo");
-        countPared = PlayerPrefs.GetInt("CurrentParedBanyo");
-        countSuelo = PlayerPrefs.GetInt("CurrentSueloBanyo");
-        countVentana = PlayerPrefs.GetInt("CurrentVentanaBanyo");
-        countBanyera = PlayerPrefs.GetInt("CurrentBanyeraBanyo");
+        // All eight counters are read back every frame, as Awake reads them, so a value saved
+        // meanwhile by another instance, or by SpriteTiendaControllerBanyo, is kept and decides
+        // this one's next toggle.
+        Awake();
     }
 
     /////////////
